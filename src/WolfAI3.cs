@@ -1,0 +1,66 @@
+using UnityEngine;
+
+public class WolfAI3 : MonoBehaviour
+{
+	public GameObject point3;
+	public GameObject point4;
+	public float distance1;
+	public float distance2;
+	public int movetowards;
+	public float speed;
+	public int shoot1;
+	// Use this for initialization
+	void Start()
+	{
+		speed = 5;
+		movetowards = 1;
+		point3 = GameObject.Find("point3");
+		point4 = GameObject.Find("point4");
+		shoot1 = 1;
+	}
+
+	// Update is called once per frame
+	void Update()
+	{
+		distance1 = Vector3.Distance(transform.position, point3.transform.position);
+		distance2 = Vector3.Distance(transform.position, point4.transform.position);
+		
+		// Within 5 units of point3 the wolf turns to point4 for good; nothing sets movetowards
+		// back to 1.
+		if (distance1 < 5) {
+			movetowards = 2;
+			
+		}
+		
+		// 1 means patrolling; 2 means dying, and this class never sets it.
+		if (shoot1 == 1) {
+			if (movetowards == 1) {
+				transform.LookAt(point3.transform.position);
+				animation.CrossFade("walk");
+				transform.position = Vector3.MoveTowards(transform.position, point3.transform.position, speed * Time.deltaTime);
+			}
+			
+			if (movetowards == 2) {
+				transform.LookAt(point4.transform.position);
+				animation.CrossFade("walk");
+				transform.position = Vector3.MoveTowards(transform.position, point4.transform.position, speed * Time.deltaTime);
+				
+				
+				// Near point4 it faces point3, and this later CrossFade overrides walk for the
+				// frame.
+				if (distance2 < 3) {
+					transform.LookAt(point3.transform.position);
+					animation.CrossFade("idleLookAround");
+				}
+			}
+		}
+		
+		
+		
+		if (shoot1 == 2) {
+			animation.Play("death");
+			 // The 2 second delay lets the death animation play before removal.
+			 Destroy(gameObject, 2);
+		}
+	}
+}

@@ -32,7 +32,7 @@ public class WolfAI3 : MonoBehaviour
 			
 		}
 		
-		// 1 means patrolling; 2 means dying, and this class never sets it.
+		// 1 means patrolling; 2 means dying, set by a bullet hit through destroyAI.
 		if (shoot1 == 1) {
 			if (movetowards == 1) {
 				transform.LookAt(point3.transform.position);

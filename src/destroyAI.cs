@@ -4,8 +4,10 @@ public class destroyAI : AS_BulletHiter
 {
 	public override void OnHit(RaycastHit hit, AS_Bullet bullet)
 	{
-		// Apply damage on the object
-		gameObject.GetComponent<wolfAI2>().shoot ++;
+		// Apply damage on the object: raise the hit state of whichever wolf script it carries
+		if (gameObject.GetComponent<wolfAI>()) gameObject.GetComponent<wolfAI>().firstshoot ++;
+		if (gameObject.GetComponent<wolfAI2>()) gameObject.GetComponent<wolfAI2>().shoot ++;
+		if (gameObject.GetComponent<WolfAI3>()) gameObject.GetComponent<WolfAI3>().shoot1 ++;
 
 		// Damage applies only with a Status on the root; the int Random.Range excludes 2, giving 0
 		// or 1.

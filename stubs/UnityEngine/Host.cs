@@ -26,9 +26,9 @@ namespace UnityEngine
 		internal static readonly List<(string name, Action build)> scenes = new List<(string, Action)>();
 		internal static readonly Dictionary<string, Object> prefabs = new Dictionary<string, Object>();
 		internal static int next;
-		static readonly Dictionary<Object, float> doomed = new Dictionary<Object, float>();
+		static readonly Dictionary<Object, double> doomed = new Dictionary<Object, double>();
 		static readonly HashSet<Behaviour> started = new HashSet<Behaviour>();
-		static float fixedTime, now;
+		static double fixedTime, now;
 
 		public static void Reset()
 		{
@@ -101,7 +101,7 @@ namespace UnityEngine
 		// The earliest call wins.
 		internal static void Doom(Object o, float t)
 		{
-			float time;
+			double time;
 			if (!doomed.TryGetValue(o, out time) || now + t < time)
 				doomed[o] = now + t;
 		}

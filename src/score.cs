@@ -96,6 +96,9 @@ public bool interstialCheck;
 		ispaused= false;
 		count = 0;
 		timer = 6.0f;
+		// timeScale carries over a scene load, and the pause, completion and game-over screens
+		// leave it at 0, so every level starts with time running.
+		Time.timeScale = 1;
 		// Touch input is switched back on at scene start because pause and completion switch it
 		// off.
 		GameObject.Find("CF-FPP").GetComponent<TouchController>().enabled = true;
@@ -294,8 +297,7 @@ public bool interstialCheck;
 				{
 					Application.LoadLevel("level1");//go level1
 					ispaused = false;//pause false
-					// LoadLevel takes effect after this frame, so these resets run first;
-					// timeScale must be 1 again or the new scene starts frozen.
+					// LoadLevel takes effect after this frame, so these resets run first.
 					Time.timeScale = 1; //game start again
 					isrestart =false;//restart false
 				}
@@ -323,8 +325,7 @@ public bool interstialCheck;
 					Time.timeScale = 1;//game start again
 					isrestart =false;//restart false
 				}
-				// The menu button leaves timeScale at 0 and the audio muted; the main menu only
-				// resets timeScale through its "no" button.
+				// The menu button leaves timeScale at 0; the next level's Start sets it back to 1.
 				if(GUI.Button(menu,"",menuBGR))//need to go menu
 				{
 					Application.LoadLevel("mainmenu");//go menu

@@ -127,19 +127,15 @@ namespace UnityEngine
 			}
 		}
 
+		// The scripts only ever destroy game objects.
 		static void Kill(Object o)
 		{
-			doomed.Remove(o);
-			o.destroyed = true;
-			var go = o as GameObject;
-			if (go != null)
-			{
-				objects.Remove(go);
-				foreach (var part in go.components)
-					part.destroyed = true;
-			}
-			else
-				((Component)o).gameObject.components.Remove((Component)o);
+			var go = (GameObject)o;
+			doomed.Remove(go);
+			go.destroyed = true;
+			objects.Remove(go);
+			foreach (var part in go.components)
+				part.destroyed = true;
 		}
 	}
 

@@ -43,7 +43,7 @@ public class Gamemaster : MonoBehaviour
 			for (int i = 0; i < 5; i ++) Instantiate(wolf, spawnpoints[i].transform.position, spawnpoints[i].transform.rotation);
 
 			wolf2 = (GameObject)Resources.Load("wolf2", typeof(GameObject));
-			for (int i = 0; i < 1; i ++) Instantiate(wolf2, spawnpoints[i+3].transform.position, spawnpoints[i].transform.rotation);
+			for (int i = 0; i < 1; i ++) Instantiate(wolf2, spawnpoints[i+5].transform.position, spawnpoints[i].transform.rotation);
 
 		}
 		

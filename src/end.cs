@@ -110,7 +110,7 @@ public class end : MonoBehaviour
 				}
 		}		
 		if (GUI.Button (menu, string.Empty, menubgr)) {
-			
+			Time.timeScale = 1;
 			Application.LoadLevel("mainmenu");
 		}
 			

@@ -71,9 +71,9 @@ public class menu : MonoBehaviour {
 		GUI.Box(panel,"",panelbgr);//big pane;
 		
 		GUI.Box(title,"",titlebgr);//title name
-		// The main buttons are drawn only while ismenu is true, so the quit dialog hides them
-		// until "no" restores ismenu.
-		if(ismenu)//if menu .. change active
+		// The main buttons are drawn only while ismenu is true and help is closed, so the quit
+		// dialog hides them until "no" restores ismenu, and the help panel until "back".
+		if(ismenu && !help)//if menu .. change active
 		{	
 			if(GUI.Button(play,"",playbgr))//play button
 			{

@@ -96,9 +96,6 @@ public bool interstialCheck;
 		ispaused= false;
 		count = 0;
 		timer = 6.0f;
-		// timeScale carries over a scene load, and the pause, completion and game-over screens
-		// leave it at 0, so every level starts with time running.
-		Time.timeScale = 1;
 		// Touch input is switched back on at scene start because pause and completion switch it
 		// off.
 		GameObject.Find("CF-FPP").GetComponent<TouchController>().enabled = true;
@@ -221,6 +218,7 @@ public bool interstialCheck;
 			
 				if(GUI.Button(maintext,"",mainBGR))//got mainmenu
 				{
+					Time.timeScale = 1;
 					Application.LoadLevel("mainmenu");
 				}
 			
@@ -229,21 +227,25 @@ public bool interstialCheck;
 				// loads "level2" and scene 5 loads "cominglevel".
 				if(Application.loadedLevel==2 && GUI.Button(next,"",nextBGR))//2nd level
 				{
+					Time.timeScale = 1;
 					Application.LoadLevel("level2");
 				}
 				
 				if(Application.loadedLevel==3 && GUI.Button(next,"",nextBGR))//3rd level
 				{
+					Time.timeScale = 1;
 					Application.LoadLevel("level3");
 				}
 				
 				if(Application.loadedLevel==4 && GUI.Button(next,"",nextBGR))//4th level
 				{
+					Time.timeScale = 1;
 					Application.LoadLevel("level4");
 				}
 				
 				if(Application.loadedLevel==5 && GUI.Button(next,"",nextBGR))//5th level
 				{
+					Time.timeScale = 1;
 					Application.LoadLevel("cominglevel");
 				}
 				
@@ -325,13 +327,12 @@ public bool interstialCheck;
 					Time.timeScale = 1;//game start again
 					isrestart =false;//restart false
 				}
-				// The menu button leaves timeScale at 0; the next level's Start sets it back to 1.
 				if(GUI.Button(menu,"",menuBGR))//need to go menu
 				{
 					Application.LoadLevel("mainmenu");//go menu
 					ismenu=false;//set ismenu to false
 					ispaused = false;//pause to false
-					
+					Time.timeScale = 1;//game start again
 				}
 		}
 				

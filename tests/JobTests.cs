@@ -11,7 +11,7 @@ public class JobTests : GameTest
 	{
 		Do("click moregamesbgr");
 		Assert.Contains("open URL https://play.google.com/store/apps/developer", log.ToString());
-		Do("click instructionbgr");
+		Do("click instructionbgr", "click playbgr");
 		Assert.StartsWith("Enjoy Your hunting trip", Text("panel3bgr"));
 		Do("click backbgr");
 		Assert.False(Shows("panel3bgr"));
@@ -159,6 +159,7 @@ public class JobTests : GameTest
 		Do("wait 1");
 		Assert.Equal(1, Logged("ad: interstitial shown"));
 		Assert.StartsWith("[mainmenu]", Do("click mainBGR"));
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
@@ -176,6 +177,7 @@ public class JobTests : GameTest
 		Do("wait 2", "click pauseBGR", "click restartBGR");
 		Assert.Equal("Time: 100", Text("timebgr"));
 		Assert.StartsWith("[mainmenu]", Do("click pauseBGR", "click menuBGR"));
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]
@@ -211,6 +213,7 @@ public class JobTests : GameTest
 		Assert.False(Shows("panelbgr"));
 		Find<HealthManager>("player").health = 0;
 		Assert.StartsWith("[mainmenu]", Do("wait 0.1", "click menubgr"));
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]

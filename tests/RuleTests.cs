@@ -33,8 +33,7 @@ public class RuleTests : GameTest
 		Do("wait 6.1");
 		Assert.Equal(value, PlayerPrefs.GetInt(key));
 		Assert.StartsWith("[" + next + "]", Do("click nextBGR", "wait 1"));
-		if (next != "cominglevel")
-			Assert.Equal(1, Time.timeScale);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Fact]

@@ -299,7 +299,8 @@ public bool interstialCheck;
 				{
 					Application.LoadLevel("level1");//go level1
 					ispaused = false;//pause false
-					// LoadLevel takes effect after this frame, so these resets run first.
+					// LoadLevel takes effect after this frame, so these resets run first;
+					// timeScale must be 1 again or the new scene starts frozen.
 					Time.timeScale = 1; //game start again
 					isrestart =false;//restart false
 				}

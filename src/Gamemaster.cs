@@ -13,7 +13,7 @@ public class Gamemaster : MonoBehaviour
 		// and a missing one stays null and fails when spawned at.
 		spawnpoints = new GameObject[8];
 		
-		for (int i = 0; i < 8;i++) {
+		for (int i = 0; i < spawnpoints.Length;i++) {
 			
 			spawnpoints[i] = GameObject.Find("spawnpoint" + (i + 1));
 		}

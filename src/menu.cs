@@ -63,8 +63,7 @@ public class menu : MonoBehaviour {
 		// 1920x1200 screen both ratios are 1.5, so a rect at x=100 draws at x=150.
 		float ratiox= Screen.width/width;
 		float ratioy= Screen.height/height;
-		Matrix4x4 mat= Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity, new Vector3(ratiox,ratioy,1));
-		GUI.matrix = mat;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity, new Vector3(ratiox,ratioy,1));
 		
 		GUI.Box(backimg,"",backimgbgr);//background
 		

@@ -123,8 +123,7 @@ public bool interstialCheck;
 		// Same 1280x800 reference scaling as the menu: rects are in reference pixels.
 		float ratiox= Screen.width/width;
 		float ratioy= Screen.height/height;
-		Matrix4x4 mat= Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity, new Vector3(ratiox,ratioy,1));
-		GUI.matrix = mat;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity, new Vector3(ratiox,ratioy,1));
 		
 		GUI.Box(gamepanel,"",Gamebgr);//panel
 		

@@ -54,8 +54,7 @@ public class time : MonoBehaviour {
 		// Reference 1280x800 scaling, matching the other GUI scripts.
 		float ratiox= Screen.width/width;
 		float ratioy= Screen.height/height;
-		Matrix4x4 mat= Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity, new Vector3(ratiox,ratioy,1));
-		GUI.matrix = mat;
+		GUI.matrix = Matrix4x4.TRS(new Vector3(0,0,0),Quaternion.identity, new Vector3(ratiox,ratioy,1));
 		
 		// Rounded for display, so -0.3 shows as "Time: 0".
 		GUI.Box( times,"Time: " + Mathf.RoundToInt(timer),timebgr);//time

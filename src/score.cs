@@ -133,7 +133,7 @@ public bool interstialCheck;
 		// scene adds two wolves and 200 points.
 		if(Application.loadedLevel==2)
 		{
-			GUI.Box( counter,"Wolves Left :"+Mathf.RoundToInt(count)+"/2",countBGR);//wolf count 
+			GUI.Box( counter,"Wolves Left :"+count+"/2",countBGR);//wolf count 
 		
 			// Exact equality: the delay only runs while the score is exactly the target, and compe
 			// stays false at any other score.
@@ -154,7 +154,7 @@ public bool interstialCheck;
 		}
 		if(Application.loadedLevel==3)
 		{
-			GUI.Box( counter,"Wolves Left :"+Mathf.RoundToInt(count)+"/4",countBGR);//wolff count
+			GUI.Box( counter,"Wolves Left :"+count+"/4",countBGR);//wolff count
 		
 			if(GameScore == 400)//if score is 400
 			{
@@ -169,7 +169,7 @@ public bool interstialCheck;
 		}
 		if(Application.loadedLevel==4)
 		{
-			GUI.Box( counter,"Wolves Left :"+Mathf.RoundToInt(count)+"/6",countBGR);//wolff count
+			GUI.Box( counter,"Wolves Left :"+count+"/6",countBGR);//wolff count
 		
 			if(GameScore == 600)//if score is 600
 			{
@@ -184,7 +184,7 @@ public bool interstialCheck;
 		}
 		if(Application.loadedLevel==5)
 		{
-			GUI.Box( counter,"Wolves Left :"+Mathf.RoundToInt(count)+"/8",countBGR);//wolff count
+			GUI.Box( counter,"Wolves Left :"+count+"/8",countBGR);//wolff count
 		
 			if(GameScore == 800)//if score is 800
 			{
